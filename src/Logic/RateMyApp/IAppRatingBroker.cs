@@ -1,0 +1,7 @@
+namespace ElvaLor.Client.Logic.RateMyApp
+{
+    public interface IAppRatingBroker
+    {
+        void RequestInAppRating();
+    }
+}
